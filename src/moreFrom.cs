@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// Opens the store developer page from a button.
+/// </summary>
+public class moreFrom : MonoBehaviour {
+
+	public moreFrom(){
+		
+	}
+	void Start () {
+	
+	}
+
+	void Update () {
+	
+	}
+	public void more(){
+		Application.OpenURL ("https://play.google.com/store/apps/developer?id=Sample+Studio");
+	}
+}
