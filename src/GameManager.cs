@@ -228,6 +228,12 @@ public class GameManager : MonoBehaviour {
 		
 		//	UpdateUI
 		
+		if (Score < 0) {
+			// Score is floored here once per frame. It can be negative between UpdateScore and
+			// this check.
+			Score = 0;
+		}
+
 		uI.KlejnotyUI.text = " " + LpKlejnoty;
 		uI.LifesUI.text = " " + Lifes;
 
@@ -274,12 +280,6 @@ public class GameManager : MonoBehaviour {
 		
 		//	Check if GameOver
 		
-		if (Score < 0) {
-			// Score is floored here once per frame. It can be negative between UpdateScore and
-			// this check.
-			Score = 0;
-		}
-
 		// Game over is recomputed every frame from Lifes, so a heart gained would clear it.
 		if (Lifes < 1) {
 			GameOver = true;

@@ -16,6 +16,7 @@ public static class Scenes {
 		SceneManager.scenes["LoadingShop"] = LoadingScene;
 		SceneManager.scenes["Shop"] = ShopScene;
 		SceneManager.scenes["Plansze"] = PlanszeScene;
+		SceneManager.scenes["DemoLevel"] = DemoLevelScene;
 	}
 
 	//	Parts
@@ -237,5 +238,180 @@ public static class Scenes {
 		for (int n = 2; n <= 6; n++) {
 			boards[n].SetActive (false);
 		}
+	}
+
+	//	DemoLevel, a round
+
+	static Rigidbody2D Candy (string name, string tag) {
+		GameObject candy = Obj (name, 0, 0);
+		candy.tag = tag;
+		Rigidbody2D body = candy.AddComponent<Rigidbody2D> ();
+		candy.AddComponent<BoxCollider2D> ();
+		candy.AddComponent<SpriteRenderer> ().sprite = Art (name);
+		candy.AddComponent<Candy> ();
+		return Player.Prefab (body);
+	}
+
+	static Transform Effect (string name) {
+		GameObject effect = Obj (name, 0, 0);
+		effect.AddComponent<ParticleSystem> ();
+		effect.AddComponent<ParticleDisabler> ();
+		return Player.Prefab (effect.transform);
+	}
+
+	static Transform Egg (string name) {
+		GameObject egg = Obj (name, 0, 0);
+		egg.AddComponent<jajoTrigger> ();
+		egg.AddComponent<Rigidbody2D> ();
+		BoxCollider2D box = egg.AddComponent<BoxCollider2D> ();
+		box.size = new Vector2 (0.4f, 0.5f);
+		box.isTrigger = true;
+		return Player.Prefab (egg.transform);
+	}
+
+	static AudioSource Sound (string name, Transform parent) {
+		return Obj (name, 0, 0, parent).AddComponent<AudioSource> ();
+	}
+
+	static GUIText ScaledLabel (string name, float x, float y) {
+		GUIText label = Label (name, x, y);
+		label.gameObject.AddComponent<TextScale> ();
+		return label;
+	}
+
+	static T Stripe<T> (string name, string tag, float y) where T : Component, new () {
+		GameObject stripe = Obj (name, 0, y);
+		stripe.tag = tag;
+		stripe.AddComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0.2f);
+		stripe.AddComponent<tloTecza> ();
+		return stripe.AddComponent<T> ();
+	}
+
+	static void DemoLevelScene () {
+		GameObject cam = MainCamera ();
+		CameraShake cameraShake = cam.AddComponent<CameraShake> ();
+
+		// Background.
+		tloKolor niebo = Obj ("niebo", 0, 0).AddComponent<tloKolor> ();
+		niebo.gameObject.AddComponent<SpriteRenderer> ();
+		niebo.ziemia1 = new Color (0.5f, 0.8f, 1, 1);
+		niebo.ziemiaMiasto = new Color (0.6f, 0.7f, 0.8f, 1);
+		niebo.ziemiaGory = new Color (0.7f, 0.9f, 1, 1);
+		niebo.ziemiaJaskinia = new Color (0.2f, 0.15f, 0.1f, 1);
+		niebo.ziemiaFantasy1 = new Color (1, 0.7f, 0.9f, 1);
+		niebo.ziemiaFantasy2 = new Color (0.6f, 0.4f, 1, 1);
+		tloChmurki chmurki = Obj ("chmurki", 0, 3).AddComponent<tloChmurki> ();
+		chmurki.gameObject.AddComponent<SpriteRenderer> ();
+		chmurki.ziemia1 = Art ("chmurki");
+		chmurki.ziemia1C = Color.white;
+		chmurki.ziemiaFantasy1 = new Color (1, 0.8f, 1, 1);
+		chmurki.ziemiaFantasy2 = new Color (0.8f, 0.8f, 1, 1);
+		Done_BGScroller clouds = chmurki.gameObject.AddComponent<Done_BGScroller> ();
+		clouds.scrollSpeed = 0.5f;
+		clouds.tileSizeZ = 4;
+		tloKrajobraz krajobraz = Obj ("krajobraz", 0, -2).AddComponent<tloKrajobraz> ();
+		krajobraz.gameObject.AddComponent<SpriteRenderer> ();
+		krajobraz.ziemiaMiasto = Art ("miasto");
+		krajobraz.ziemiaGory = Art ("gory");
+		krajobraz.ziemiaJaskinia = Art ("jaskinia");
+		krajobraz.ziemiaFantasy1 = Art ("fantasy1");
+		krajobraz.ziemiaFantasy2 = Art ("fantasy2");
+		Obj ("serceOzdoba", -8, 4).AddComponent<serce> ();
+		Obj ("time", 0, 0).AddComponent<time> ();
+
+		// Both sets of rainbow stripes; tloTecza keeps the one that the chosen board shows.
+		foreach (string tag in new[] { "Tecza", "Jaskinia" }) {
+			Stripe<kolorTeczy> ("tecza", tag, 1.4f);
+			for (int i = 2; i <= 5; i++) {
+				Stripe<kolorTeczy> ("tecza" + i, tag, 1.4f - 0.3f * (i - 1));
+			}
+		}
+		sun slonce = Sprite<sun> ("slonce", 6, 2, 1.5f, 1.5f);
+		slonce.tag = "Slonce";
+		slonce.slonceClick = Art ("slonceClick");
+		slonce.gameObject.AddComponent<slonceSound> ();
+		slonce.gameObject.AddComponent<tloTecza> ();
+		slonce.gameObject.AddComponent<Animator> ();
+		Obj ("krowa", -7.5f, -3.5f).AddComponent<BoxCollider2D> ().gameObject.AddComponent<krowa> ();
+		Obj ("pibip", 7.5f, -3.5f).AddComponent<BoxCollider2D> ().gameObject.AddComponent<pibip> ();
+
+		// The bird crosses the view, leaves it and comes back.
+		jajo bird = Sprite<jajo> ("bird", -7, 3.5f, 1, 1);
+		bird.gameObject.AddComponent<Animator> ();
+		bird.jajoBiale = Egg ("jajo");
+		bird.jajoCzarne = Egg ("jajoCzarne");
+		Done_BGScroller flight = bird.gameObject.AddComponent<Done_BGScroller> ();
+		flight.scrollSpeed = 3;
+		flight.tileSizeZ = 24;
+
+		// Made after the sun, cow and horn, so that a tap by name finds those first.
+		sounds soundsScript = Obj ("sounds", 0, 0).AddComponent<sounds> ();
+		Transform sfx = soundsScript.transform;
+		soundsScript.jajo = Sound ("jajo", sfx);
+		soundsScript.krowa = Sound ("krowa", sfx);
+		soundsScript.horn = Sound ("horn", sfx);
+		soundsScript.slonce = Sound ("slonce", sfx);
+		soundsScript.throwSFX = Sound ("throwSFX", sfx);
+		soundsScript.ExplosionSFX = Sound ("ExplosionSFX", sfx);
+		soundsScript.CollectSFX = Sound ("CollectSFX", sfx);
+		soundsScript.clickSound = Sound ("clickSound", sfx);
+		soundsScript.balon = Sound ("balon", sfx);
+		soundsScript.krysztal = Sound ("krysztal", sfx);
+		soundsScript.serce = Sound ("serce", sfx);
+
+		GameObject ground = Obj ("Ground", 0, -5);
+		ground.tag = "Ground";
+		ground.AddComponent<Ground> ();
+		ground.AddComponent<BoxCollider2D> ().size = new Vector2 (40, 1);
+		ground.AddComponent<SpriteRenderer> ();
+		tloZiemia ziemia = ground.AddComponent<tloZiemia> ();
+		ziemia.ziemia1 = Art ("ziemia1");
+		ziemia.ziemiaMiasto = Art ("ziemiaMiasto");
+		ziemia.ziemiaGory = Art ("ziemiaGory");
+		ziemia.ziemiaJaskinia = Art ("ziemiaJaskinia");
+		ziemia.ziemiaFantasy1 = Art ("ziemiaFantasy1");
+		ziemia.ziemiaFantasy2 = Art ("ziemiaFantasy2");
+		GameObject deadZone = Obj ("DeadZone", 0, -8);
+		deadZone.AddComponent<DeadZone> ();
+		BoxCollider2D deadBox = deadZone.AddComponent<BoxCollider2D> ();
+		deadBox.size = new Vector2 (40, 2);
+		deadBox.isTrigger = true;
+
+		GameObject managerObject = Obj ("GameManager", 0, 0);
+		managerObject.tag = "GameController";
+		GameManager manager = managerObject.AddComponent<GameManager> ();
+		manager.Candies = new Rigidbody2D[] {
+			Candy ("candy_blue", "Candy"), Candy ("candy_fiolet", "Candy"), Candy ("candy_green", "Candy"),
+			Candy ("candy_orange", "Candy"), Candy ("candy_red", "Candy"), Candy ("bomb", "Bomb"),
+			Candy ("bombSmile", "Untagged"), Candy ("klejnot", "Klejnot"), Candy ("serce", "Serce")
+		};
+		manager.spawnPoints = new Transform[] { Obj ("SpawnPoint1", -4, -3.5f).transform, Obj ("SpawnPoint2", 0, -3.5f).transform, Obj ("SpawnPoint3", 4, -3.5f).transform };
+		manager.xForceMin = -50;
+		manager.xForceMax = 50;
+		manager.yForceMin = 450;
+		manager.yForceMax = 500;
+		manager.bombFX = Effect ("bombFX");
+		manager.candyFX = Effect ("candyFX");
+		manager.serceFX = Effect ("serceFX");
+		GameObject border = Obj ("Border", 0, 0);
+		border.AddComponent<BoxCollider2D> ().size = new Vector2 (0.5f, 10);
+		manager.BorderPrefab = Player.Prefab (border.transform);
+		manager.TouchTrail = Player.Prefab (Obj ("TouchTrail", 0, 0).transform);
+		manager.cameraShake = cameraShake;
+
+		UI ui = new UI ();
+		ui.ScoreUI = ScaledLabel ("Score", 0.1f, 0.95f);
+		ui.LifesUI = ScaledLabel ("Lifes", 0.3f, 0.95f);
+		ui.KlejnotyUI = ScaledLabel ("Klejnoty", 0.5f, 0.95f);
+		ui.WaitText = ScaledLabel ("Wait", 0.5f, 0.5f);
+		ui.NewBestScore = ScaledLabel ("NewBestScore", 0.5f, 0.75f);
+		GameObject popup = Obj ("ScorePopup", 0, 0);
+		popup.AddComponent<ScorePopup> ();
+		ui.ScorePopup = Player.Prefab (popup.AddComponent<GUIText> ());
+		ui.Pause = Texture ("Pause", 0.92f, 0.9f, 0.1f, 0.08f);
+		ui.Continue = Texture ("Continue", 0.5f, 0.6f, 0.1f, 0.08f);
+		ui.Replay = Texture ("Replay", 0.35f, 0.6f, 0.1f, 0.08f);
+		ui.Exit = Texture ("Exit", 0.65f, 0.6f, 0.1f, 0.08f);
+		manager.uI = ui;
 	}
 }

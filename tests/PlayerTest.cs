@@ -39,4 +39,13 @@ public abstract class PlayerTest : IDisposable {
 		Player.output = output;
 		return shown.ToString ().Trim ();
 	}
+
+	// Plays on until a live object of that name shows (with that part in its line), for a minute
+	// of game time at most.
+	protected string WaitFor (string name, string part = " ") {
+		for (int i = 0; i < 600 && !Show (name).Contains (part); i++) {
+			Player.Wait (0.1f);
+		}
+		return Show (name);
+	}
 }
