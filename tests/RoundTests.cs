@@ -155,6 +155,7 @@ public class RoundTests : PlayerTest {
 	[InlineData ("Shop", "Round4", "Jaskinia", "sprite=ziemiaJaskinia", "sprite=jaskinia")]
 	[InlineData ("Plansze", "startPlansza1", "Tecza", "sprite=ziemia1", "sprite=none")]
 	public void TheChosenBoardSetsTheLookOfTheRound (string scene, string board, string stripes, string ground, string scenery) {
+		PlayerPrefs.SetInt ("Unlock4", 1);
 		Player.Load (scene);
 		Player.Tap (board);
 		Player.Wait (3);

@@ -23,9 +23,9 @@ public class ShopTests : PlayerTest {
 		Player.Load ("Shop");
 		Assert.Equal ("", Show ("BlackPlane2"));
 		Assert.NotEqual ("", Show ("BlackPlane3"));
-		Player.Tap ("Round4");
+		Player.Tap ("Round2");
 		Assert.Equal ("scene Loading", Printed ().Last ());
-		Assert.Equal (new[] { 3, 3, 3, 3, 3 }, new[] { tloZiemia.numerZiemia, tloTecza.numerZiemia, tloChmurki.numerZiemia, tloKrajobraz.numerZiemia, tloKolor.numerZiemia });
+		Assert.Equal (new[] { 1, 1, 1, 1, 1 }, new[] { tloZiemia.numerZiemia, tloTecza.numerZiemia, tloChmurki.numerZiemia, tloKrajobraz.numerZiemia, tloKolor.numerZiemia });
 
 		Player.Load ("Shop");
 		Player.Tap ("Menu");
@@ -35,14 +35,16 @@ public class ShopTests : PlayerTest {
 		Assert.Equal (new[] { "sound click", "scene MainMenu" }, Printed ().TakeLast (2));
 	}
 
+	// A round not bought lies under its dark plane, which takes the tap.
 	[Fact]
-	public void QuestionOpensOnlyWhenTheGemsCoverTheCostAndNoLeavesAllAsItWas () {
+	public void ARoundNotBoughtOpensNoSceneAndAsksOnlyWhenTheGemsCoverTheCostAndNoLeavesAllAsItWas () {
 		PlayerPrefs.SetInt ("LiczbaKlejnotow", 79);
 		Player.Load ("Shop");
-		Player.Tap ("BlackPlane4");
+		Player.Tap ("Round4");
 		Assert.Equal ("", Show ("Question4"));
-		Player.Tap ("BlackPlane3");
+		Player.Tap ("Round3");
 		Assert.NotEqual ("", Show ("Question3"));
+		Assert.Equal (new[] { "scene Shop" }, Printed ());
 		Player.Tap ("No3");
 		Assert.Equal ("", Show ("Question3"));
 		Assert.NotEqual ("", Show ("BlackPlane3"));

@@ -277,11 +277,12 @@ namespace UnityEngine {
 			return hit == null ? null : hit.gameObject;
 		}
 
+		// The topmost Button takes the click: the newest live one at the tapped Button's place.
 		static void Mouse () {
 			if (Input.pressed) {
-				Button button = tapped.GetComponent<Button> ();
-				if (button != null && tapped.live)
-					button.onClick.Invoke ();
+				Vector3 at = tapped.transform.position;
+				if (tapped.GetComponent<Button> () != null && tapped.live)
+					components.OfType<Button> ().Last (b => b.gameObject.live && b.transform.position.Equals (at)).onClick.Invoke ();
 				else if ((pressedObject = UnderPointer ()) != null)
 					Message (pressedObject, "OnMouseDown");
 			} else if (pressedObject != null) {
