@@ -187,18 +187,24 @@ public class GameManager : MonoBehaviour {
 				
 				randomSpawnPoint = Random.Range (0, spawnPoints.Length);
 				randomCandie = Random.Range (0, preLoadedCandies.Count);
-				if (preLoadedCandies [randomCandie].name == "serce(Clone)") {
-					// In 5 of 6 cases the heart's collider and renderer are switched off, so only
-					// about one heart pick in six can be seen and tapped.
+				if (preLoadedCandies [randomCandie].name == "serce(Clone)" && !preLoadedCandies[randomCandie].gameObject.activeSelf) {
+					// In 5 of 6 cases the pooled heart's collider and renderer are switched off and it
+					// stays in the pool, so only about one heart pick in six spawns a heart that can
+					// be seen and tapped.
 					serceJest = Random.Range (0, 6);
 
 					if (serceJest != 0) {
 						preLoadedCandies [randomCandie].GetComponent<Collider2D> ().enabled = false;
 						preLoadedCandies [randomCandie].GetComponent<Renderer> ().enabled = false;
 					}
+					else {
+						preLoadedCandies [randomCandie].GetComponent<Collider2D> ().enabled = true;
+						preLoadedCandies [randomCandie].GetComponent<Renderer> ().enabled = true;
+					}
 				}
-				// If the picked object is already active, nothing spawns this tick.
-				if (!preLoadedCandies[randomCandie].gameObject.activeSelf) {
+				// If the picked object is already active, or is a heart switched off, nothing spawns
+				// this tick.
+				if (!preLoadedCandies[randomCandie].gameObject.activeSelf && preLoadedCandies [randomCandie].GetComponent<Collider2D> ().enabled) {
 					preLoadedCandies [randomCandie].transform.position = spawnPoints [randomSpawnPoint].position;
 					preLoadedCandies [randomCandie].gameObject.SetActive (true);
 					preLoadedCandies [randomCandie].AddForce (new Vector2 (UnityEngine.Random.Range (xForceMin, xForceMax), 

@@ -48,8 +48,9 @@ public class RoundTests : PlayerTest {
 	[Fact]
 	public void GemsAreSavedAndHeartsAddALife () {
 		Player.Load ("DemoLevel");
-		// With this seed the first heart is one of those shown.
-		UnityEngine.Random.InitState (5);
+		// A heart rolled hidden stays in the pool, so no live heart is hidden.
+		Player.Wait (30);
+		Assert.DoesNotContain ("renderer=off", Show ("serce(Clone)"));
 		WaitFor ("serce(Clone)");
 		Player.Tap ("serce(Clone)");
 		Assert.Equal ("sound serce", Printed ().Last ());
@@ -88,7 +89,10 @@ public class RoundTests : PlayerTest {
 		Player.Load ("DemoLevel");
 		for (int i = 0; i < 3; i++) {
 			if (i == 2) {
-				WaitFor ("bombSmile(Clone)");
+				// The smile's +100 is tapped with the last bomb in view, before landed candies cost it.
+				for (int t = 0; t < 600 && (Show ("bomb(Clone)") == "" || Show ("bombSmile(Clone)") == ""); t++) {
+					Player.Wait (0.1f);
+				}
 				Player.Tap ("bombSmile(Clone)");
 			}
 			WaitFor ("bomb(Clone)");
