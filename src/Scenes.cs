@@ -74,8 +74,7 @@ public static class Scenes {
 		MainCamera ();
 		GUITexture play = Texture ("Play", 0.5f, 0.6f, 0.3f, 0.15f);
 		GUITexture exit = Texture ("Exit", 0.5f, 0.3f, 0.3f, 0.15f);
-		GUIText bestScore = Label ("BestScore", 0.5f, 0.9f);
-		bestScore.gameObject.AddComponent<TextScale> ();
+		GUIText bestScore = ScaledLabel ("BestScore", 0.5f, 0.9f);
 
 		GameObject menu = Obj ("Menu", 0, 0);
 		MainMenu mainMenu = menu.AddComponent<MainMenu> ();
