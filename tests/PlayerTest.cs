@@ -40,12 +40,16 @@ public abstract class PlayerTest : IDisposable {
 		return shown.ToString ().Trim ();
 	}
 
-	// Plays on until a live object of that name shows (with that part in its line), for a minute
-	// of game time at most.
-	protected string WaitFor (string name, string part = " ") {
-		for (int i = 0; i < 600 && !Show (name).Contains (part); i++) {
+	// Plays on until the condition holds, for a minute of game time at most.
+	protected void WaitUntil (Func<bool> condition) {
+		for (int i = 0; i < 600 && !condition (); i++) {
 			Player.Wait (0.1f);
 		}
+	}
+
+	// Plays on until a live object of that name shows (with that part in its line).
+	protected string WaitFor (string name, string part = " ") {
+		WaitUntil (() => Show (name).Contains (part));
 		return Show (name);
 	}
 }

@@ -90,9 +90,7 @@ public class RoundTests : PlayerTest {
 		for (int i = 0; i < 3; i++) {
 			if (i == 2) {
 				// The smile's +100 is tapped with the last bomb in view, before landed candies cost it.
-				for (int t = 0; t < 600 && (Show ("bomb(Clone)") == "" || Show ("bombSmile(Clone)") == ""); t++) {
-					Player.Wait (0.1f);
-				}
+				WaitUntil (() => Show ("bomb(Clone)") != "" && Show ("bombSmile(Clone)") != "");
 				Player.Tap ("bombSmile(Clone)");
 			}
 			WaitFor ("bomb(Clone)");
