@@ -5,9 +5,6 @@ using UnityEngine;
 /// </summary>
 public class dont : MonoBehaviour {
 
-	public dont(){
-	
-}
     public void Awake()
     {
         DontDestroyOnLoad(this);

@@ -15,10 +15,6 @@ public class jajo : MonoBehaviour {
 	public Transform jajoBiale;
 	public Transform jajoCzarne;
 
-	public jajo(){
-		
-	}
-		
 	void Awake () 
 	{
 		animator = GetComponent<Animator> ();

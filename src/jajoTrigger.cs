@@ -1,8 +1,6 @@
 using UnityEngine;
 
 public class jajoTrigger : MonoBehaviour {
-    public jajoTrigger() { }
-
 	// Use this for initialization
 	void Start () {
 	

@@ -7,10 +7,6 @@ public class kolorTeczy : MonoBehaviour {
 
 	public static kolorTeczy instance;
 
-	public kolorTeczy(){
-		
-	}
-	
 	void Start () {
 		instance= this;	
 	}	

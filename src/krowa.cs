@@ -5,9 +5,6 @@ using UnityEngine;
 /// </summary>
 public class krowa : MonoBehaviour {
 
-	public krowa(){
-		
-	}
 	// Use this for initialization
 	void Start () {		
 		

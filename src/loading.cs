@@ -10,9 +10,6 @@ public class loading : MonoBehaviour {
 	public Image progress;
 	private int nrOfLoading;
 
-	public loading(){
-		
-	}
 	void Start () {
 		Time.timeScale = 1;
 		if (!PlayerPrefs.HasKey("adsLoading")){

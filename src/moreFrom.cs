@@ -5,9 +5,6 @@ using UnityEngine;
 /// </summary>
 public class moreFrom : MonoBehaviour {
 
-	public moreFrom(){
-		
-	}
 	void Start () {
 	
 	}
