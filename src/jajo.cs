@@ -38,11 +38,11 @@ public class jajo : MonoBehaviour {
 		sounds.instance.jajo.Play ();
 				
 		if (Bum == false) {
-			GameObject InstanceBiale = Instantiate (jajoBiale,transform.position, Quaternion.identity)as GameObject;
+			Instantiate (jajoBiale,transform.position, Quaternion.identity);
 			
 		} 
 		else {
-			GameObject InstanceCzarne = Instantiate (jajoCzarne, transform.position, Quaternion.identity)as GameObject;
+			Instantiate (jajoCzarne, transform.position, Quaternion.identity);
 		}		
 	}
 
@@ -53,7 +53,7 @@ public class jajo : MonoBehaviour {
 		animator.SetInteger ("bird", 0);
 		animator.SetInteger ("birdFis", 1);
 		Bum = true;
-		GameObject InstanceCzarne = Instantiate(jajoCzarne, transform.position, Quaternion.identity)as GameObject;
+		Instantiate(jajoCzarne, transform.position, Quaternion.identity);
 	}
 	}
 
